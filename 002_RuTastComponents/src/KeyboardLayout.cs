@@ -59,13 +59,13 @@ namespace RuTastComponents
         }
 
         /// <summary>
-        /// With ignoreCapslock set, Caps Lock and Shift cancel each other through the XOR.
-        /// Otherwise only Shift picks the shifted character. Reads the global state as it is,
-        /// without refreshing it.
+        /// Without ignoreCapslock, Caps Lock and Shift cancel each other through the XOR, as in
+        /// ProcessKey. Otherwise only Shift picks the shifted character. Reads the global state as
+        /// it is, without refreshing it.
         /// </summary>
         public char GetChar()
         {
-            if (ignoreCapslock)
+            if (!ignoreCapslock)
             {
                 if ( BraretiaGlobal.KeyboardState.Capslock ^ BraretiaGlobal.KeyboardState.Shift)
                 {

@@ -1,5 +1,5 @@
 using System;
-using VikGlobal;
+using VikAPI = BraretiaGlobal.BraretiaAPI;
 using System.Collections.Generic;
 
 namespace RuTastComponents
@@ -102,7 +102,7 @@ namespace RuTastComponents
 
             // Only the active side of the pair (first or second) is the one that gets activated in
             // Windows and reported to listeners.
-            if (currentKeyboardPair.activeKeyboardLayout == ActiveKeyboardDatabase.FirstText)
+            if (currentKeyboardPair.activeKeyboardLayout == ActiveKeyboardLayout.first)
                 currentLayout = currentKeyboardPair.firstKeyboard;
             else
                 currentLayout = currentKeyboardPair.secondKeyboard;
@@ -175,7 +175,7 @@ namespace RuTastComponents
 
             foreach (KeyboardPair nextkeyboardpair in keyboardSettings.keyboardPairList)
             {
-                if (nextkeyboardpair.activeKeyboardLayout == ActiveKeyboardDatabase.FirstText)
+                if (nextkeyboardpair.activeKeyboardLayout == ActiveKeyboardLayout.first)
                 {
                     // The active Windows layout is read again on each iteration rather than once
                     // before the loop.
