@@ -4,7 +4,7 @@ namespace RuTastConf
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using VikGlobal;
+	using BraretiaGlobal;
 
 	/// <summary>
 	/// Modal dialog for editing one key: labels and characters with and without shift, default

@@ -5,8 +5,7 @@ namespace RuTastConf
 	using System.ComponentModel;
 	using DocViewControlLibrary;
 	using FormPersistencyControlLibrary;
-	using VikGlobal;
-	using VikComponents;
+	using BraretiaGlobal;
 	using RuTastComponents;
 
 	/// <summary>

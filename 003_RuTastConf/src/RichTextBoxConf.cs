@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using VikGlobal;
+using VikAPI = BraretiaGlobal.BraretiaAPI;
 
 namespace RuTastConf
 {

@@ -266,7 +266,7 @@ namespace RuTastConf
             // 
             this.keyboardControl.ActiveColor = System.Drawing.Color.Blue;
             this.keyboardControl.ActiveFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.keyboardControl.ActiveText = RuTastComponents.ActiveKeyboardLayout.First;
+            this.keyboardControl.ActiveText = RuTastComponents.ActiveKeyboardLayout.first;
             this.keyboardControl.BackColor = System.Drawing.SystemColors.Control;
             this.keyboardControl.ContextMenuStripKey = this.contextMenuStrip;
             this.keyboardControl.Dock = System.Windows.Forms.DockStyle.Top;
