@@ -35,7 +35,6 @@ namespace RuTastConf
 			this.listBox.Location = new System.Drawing.Point(12, 12);
 			this.listBox.Size = new System.Drawing.Size(268, 134);
 			this.listBox.TabIndex = 0;
-			this.listBox.DoubleClick += new System.EventHandler(this.listBox_DoubleClick);
 			// 
 			// okButton
 			// 
@@ -68,12 +67,6 @@ namespace RuTastConf
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Installed Input Languages";
 			this.ResumeLayout(false);
-		}
-
-		private void listBox_DoubleClick(object sender, System.EventArgs e)
-		{
-			if (listBox.SelectedIndex >= 0)
-				DialogResult = DialogResult.OK;
 		}
 	}
 }
