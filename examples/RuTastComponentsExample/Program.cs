@@ -25,6 +25,7 @@ namespace RuTastComponentsExample
             AddButton(buttons, "Synchronize with Windows", delegate { switcher.SynchronizeWithWindows(); });
             AddButton(buttons, "Default keyboard settings...", delegate { new DefaultKeyboardSettingsDlg().ShowDialog(this); });
             label.Dock = DockStyle.Bottom;
+            label.Height = 40;
             keyboardControl.Dock = DockStyle.Fill;
             Controls.Add(keyboardControl);
             Controls.Add(buttons);

@@ -201,11 +201,12 @@ namespace RuTast.Tests
             BraretiaAPI.ActivateKeyboardLayout((IntPtr)0x04090409, 0);
             RichTextBoxConf textBox = (RichTextBoxConf)typeof(TopLevelForm).GetField("richTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
-            // WM_KEYDOWN with the scan code in bits 16-23: a letter is typed from the layout, a
-            // key with default behaviour is left to the text box.
-            Message letter = Message.Create(textBox.Handle, 0x100, (IntPtr)'A', (IntPtr)(0x1e << 16 | 1));
+            // WM_KEYDOWN with the scan code in bits 16-23, plus 8 as Mono's X11 driver puts it: a
+            // letter is typed from the layout, a key with default behaviour is left to the text box.
+            int offset = Type.GetType("Mono.Runtime") != null ? 8 : 0;
+            Message letter = Message.Create(textBox.Handle, 0x100, (IntPtr)'A', (IntPtr)((0x1e + offset) << 16 | 1));
             Assert.True(textBox.PreProcessMessage(ref letter));
-            Message enter = Message.Create(textBox.Handle, 0x100, (IntPtr)13, (IntPtr)(0x1c << 16 | 1));
+            Message enter = Message.Create(textBox.Handle, 0x100, (IntPtr)13, (IntPtr)((0x1c + offset) << 16 | 1));
             Assert.False(textBox.PreProcessMessage(ref enter));
             Assert.Equal("ф", textBox.Text);
         }
