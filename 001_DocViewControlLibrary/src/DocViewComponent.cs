@@ -354,7 +354,7 @@ namespace DocViewControlLibrary
             // when the form really closes.
             if (!Close())
                 e.Cancel = true;
-            if (!e.Cancel)
+            if (!e.Cancel && Doc != null)
                 Doc.RemoveFromViewList(this);
         }
 
@@ -434,9 +434,7 @@ namespace DocViewControlLibrary
             }
             catch (Exception ex)
             {
-                // The message names the current document, not fileName, because FileName here is
-                // the document's name.
-                MessageBox.Show(host, "Can't open file: " + FileName + "\r\n" + ex.Message, Application.ProductName);
+                MessageBox.Show(host, "Can't open file: " + fileName + "\r\n" + ex.Message, Application.ProductName);
                 return false;
             }
             return true;
@@ -588,10 +586,8 @@ namespace DocViewControlLibrary
             {
                 if (Doc != null)
                 {
-                    // DocumentChanged fires whenever the document is already modified, before the
-                    // check for an unchanged value. Setting true again raises it again; going from
-                    // clean to modified does not raise it.
-                    if (Doc.Modified)
+                    // DocumentChanged fires only when the value really changes.
+                    if (Doc.Modified != value)
                     {
                         if (DocumentChanged != null)
                             DocumentChanged(this, EventArgs.Empty);
@@ -607,9 +603,9 @@ namespace DocViewControlLibrary
         #endregion
         public bool Close()
         {
-            // Closing one of several views loses nothing, so no prompt appears. Doc must not be
-            // null here.
-            if (Doc.ViewCount > 1)
+            // Closing one of several views, or a view with no document, loses nothing, so no
+            // prompt appears.
+            if (Doc == null || Doc.ViewCount > 1)
                 return true;
             if (!Modified)
                 return true;

@@ -21,6 +21,7 @@ namespace DocViewControlLibrary
         {
             Pidl = 0x001,
             Path = 0x002,
+            PathW = 0x003,
         }
 
         [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
@@ -162,8 +163,9 @@ namespace DocViewControlLibrary
             using (Stream stream = new FileStream(
                 fileName, FileMode.Open, FileAccess.Read))
             {
-                FileName = fileName; //alert the views
+                formatter.Binder = multiSDIDocList.Binder;
                 Data = formatter.Deserialize(stream);
+                FileName = fileName; //alert the views
                 UpdateAllViews(null);
                 Modified = false;
                 IsNewFile = false;                
@@ -187,7 +189,7 @@ namespace DocViewControlLibrary
 
         private static void AddToRecentDocs(string path)
         {
-            SHAddToRecentDocs(ShellAddToRecentDocsFlags.Path, path);
+            SHAddToRecentDocs(ShellAddToRecentDocsFlags.PathW, path);
         }
 
         private void AddToMru(string fileName)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
 
 namespace DocViewControlLibrary
 {
@@ -14,6 +15,7 @@ namespace DocViewControlLibrary
         string fileExtension = "rtt";
         static int newDocNumber;
         string dialogFilterFormat = "{0} files (*.{1})|*.{1}|All files (*.*)|*.*";
+        SerializationBinder binder = new NoTypeBinder();
         private IContainer components;
 
         public event EventHandler WindowNewWindowEvent
@@ -176,6 +178,26 @@ namespace DocViewControlLibrary
         {
             get { return dialogFilterFormat; }
             set { dialogFilterFormat = value; }
+        }
+
+        /// <summary>
+        /// Decides which types a document file may hold. By default it names none, so only
+        /// strings and primitives are read.
+        /// </summary>
+        [Browsable(false)]
+        public SerializationBinder Binder
+        {
+            get { return binder; }
+            set { binder = value; }
+        }
+
+        // refuses every type, so that no document file can make the formatter create one
+        private sealed class NoTypeBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                throw new SerializationException("Type not allowed in a document file: " + typeName);
+            }
         }
 
         [Browsable(false)]

@@ -440,7 +440,7 @@ namespace RuTastComponents
         }
 
         // only the types a layout file consists of may be read
-        private sealed class KeyboardLayoutBinder : SerializationBinder
+        public sealed class KeyboardLayoutBinder : SerializationBinder
         {
             /// <summary>
             /// Matches on the full type name only. The assembly name is not checked, and any other

@@ -63,6 +63,7 @@ namespace RuTastConf
 			this.multiSDIDocList.DefaultDocumentPrefix = "Document";
 			this.multiSDIDocList.DialogFilterFormat = "{0} files (*.{1})|*.{1}|All files (*.*)|*.*";
 			this.multiSDIDocList.FileExtension = "rtc";
+			this.multiSDIDocList.Binder = new KeyboardLayout.KeyboardLayoutBinder();
 			this.multiSDIDocList.FileOpenEvent += new System.EventHandler(this.multiSDIDocList_FileOpenEvent);
 			this.multiSDIDocList.FileNewEvent += new System.EventHandler(this.multiSDIDocList_FileNewEvent);
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DocViewControlLibrary;
 using MruLibrary;
@@ -105,9 +107,14 @@ namespace RuTast.Tests
             Assert.StartsWith("Document", caption);
             Assert.Equal(caption, Caption(form));
 
+            int changes = 0;
+            view.DocumentChanged += delegate { changes++; };
             view.Data = "text of the document";
             view.Modified = true;
             Assert.Equal(caption + "*", Caption(form));
+            Assert.Equal(1, changes);
+            view.Modified = true;
+            Assert.Equal(1, changes);
 
             string path = Path.Combine(folder, "saved.rtt");
             view.FileName = path;
@@ -151,6 +158,12 @@ namespace RuTast.Tests
             Assert.Equal(3, docList.Items.Count);
             Assert.Equal(copy, fresh.FileName);
             Assert.Equal(another, docList.Items[2].FileName);
+
+            // A file holding a type that the document list's binder does not name is refused.
+            string list = Path.Combine(folder, "d.rtt");
+            using (Stream stream = File.Create(list))
+                new BinaryFormatter().Serialize(stream, new System.Collections.ArrayList());
+            Assert.Throws<SerializationException>(delegate { docList.OnCreateMainForm(new ReadOnlyCollection<string>(new[] { list })); });
         }
 
         static string[] MruList(ViewForm form)
@@ -244,12 +257,18 @@ namespace RuTast.Tests
             second.HostingForm.Close();
             Assert.Equal("changed", Load(second.FileName));
             Assert.Empty(docList.Items);
+
+            // A window whose view has no document yet closes too.
+            ViewForm empty = new ViewForm();
+            empty.Show();
+            empty.Close();
+            Assert.True(empty.IsDisposed);
         }
 
         static object Load(string path)
         {
             using (Stream stream = File.OpenRead(path))
-                return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream);
+                return new BinaryFormatter().Deserialize(stream);
         }
     }
 }
