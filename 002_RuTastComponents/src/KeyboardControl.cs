@@ -358,6 +358,10 @@ namespace RuTastComponents {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing) {
+				activeFont.Dispose();
+				passiveFont.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -96,6 +96,7 @@ namespace RuTastComponents
 				Bitmap bitmap = new Bitmap(image);
 				bitmap.MakeTransparent(imageTransparentColor);
 				pe.Graphics.DrawImage(bitmap, imageStart);
+				bitmap.Dispose();
 			}
 			if (FullPaint)
 			{
@@ -139,7 +140,7 @@ namespace RuTastComponents
 			flags = TextFormatFlags.Right;
 			// The top-right corner is used only when secondText is its own legend. Otherwise its
 			// shifted form has already gone bottom-right.
-			if (string.Compare(secondText.ToUpper(), SecondTextShift) != 0 && !string.IsNullOrEmpty(secondText))
+			if (!string.IsNullOrEmpty(secondText) && string.Compare(secondText.ToUpper(), SecondTextShift) != 0)
 			{
 				DrawSecondTextShift(pe.Graphics, SecondTextFont, textRectangle, SecondTextShiftColor, flags);
 			}
