@@ -430,6 +430,7 @@ namespace RuTastConf
 
                 KeyboardLayout.PopulateFirstText(keyboardControl);
             }
+            form.Dispose();
         }
 
         private void docViewComponent_UpdateView(object sender, EventArgs e)
@@ -479,6 +480,7 @@ namespace RuTastConf
                 secondKeyboardLayout.GetDefaultKeyboard(InputLanguage.InstalledInputLanguages[dlg.listBox.SelectedIndex]);
                 secondKeyboardLayout.PopulateSecondText(keyboardControl);
             }
+            dlg.Dispose();
         }
 
         private void keyboardLoadSecondKeyboardFromFileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -505,6 +507,7 @@ namespace RuTastConf
                     docViewComponent.Modified = true;
                 }
             }
+            dlg.Dispose();
         }
 
         private void mruManager1_MruMenuItemClick(object sender, MruLibrary.MruMenuItemClickEventArgs e)
@@ -533,6 +536,7 @@ namespace RuTastConf
         {
             AboutBox box = new AboutBox();
             box.ShowDialog();
+            box.Dispose();
         }
 
         private ToolStripMenuItem keyboardLoadFirstKeyboardToolStripMenuItem;
