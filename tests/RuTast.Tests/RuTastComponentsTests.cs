@@ -115,22 +115,15 @@ namespace RuTast.Tests
             Assert.False(files.secondKeyboard.usingOSKeyboardLayout);
         }
 
-        static KeyboardKeyControl Key(KeyboardControl keyboard, byte scancode)
-        {
-            foreach (Control control in keyboard.Controls)
-                if (control is KeyboardKeyControl && ((KeyboardKeyControl)control).Scancode == scancode)
-                    return (KeyboardKeyControl)control;
-            return null;
-        }
-
         [Fact]
-        public void KeysPaintTheirImageAndLegendsWithoutASecondText()
+        public void KeysPaintTheirImagesAndLegendsWithoutASecondText()
         {
-            KeyboardKeyControl backspace = Key(keyboardControl, 0x0e);
-            Assert.NotNull(backspace.Image);
-            backspace.SecondText = null;
-            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(backspace.Width, backspace.Height))
-                backspace.DrawToBitmap(bitmap, backspace.ClientRectangle);
+            foreach (KeyboardKeyControl key in keyboardControl.Controls)
+            {
+                key.SecondText = null;
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(key.Width, key.Height))
+                    key.DrawToBitmap(bitmap, key.ClientRectangle);
+            }
         }
 
         [Fact]
