@@ -1,5 +1,5 @@
 using System;
-using VikAPI = BraretiaGlobal.BraretiaAPI;
+using BraretiaGlobal;
 using System.Collections.Generic;
 
 namespace RuTastComponents
@@ -89,7 +89,7 @@ namespace RuTastComponents
         public void SwitchToNextKeyboard(KeyboardPair nextKeyboardPair)
         {
             bool isKeyboardLayoutActivated = false;
-            IntPtr activeHKL = VikAPI.GetKeyboardLayout(0);
+            IntPtr activeHKL = BraretiaAPI.GetKeyboardLayout(0);
             KeyboardLayoutWithAuto currentLayout;
             // The current pair is recorded before any work is done. It stays changed even if
             // Windows activation fails later.
@@ -133,7 +133,7 @@ namespace RuTastComponents
                     switchCommandFromRuTast = true;
                     // A non-zero returned handle means activation succeeded; a zero handle means
                     // it failed and is treated as not activated.
-                    isKeyboardLayoutActivated = (VikAPI.ActivateKeyboardLayout(currentLayout.GetLangID(), 0x00000100) != new IntPtr (0));//KLF_SETFORPROCESS = 0x00000100
+                    isKeyboardLayoutActivated = (BraretiaAPI.ActivateKeyboardLayout(currentLayout.GetLangID(), 0x00000100) != new IntPtr (0));//KLF_SETFORPROCESS = 0x00000100
                 }
                 else
                     isKeyboardLayoutActivated = false;
@@ -179,7 +179,7 @@ namespace RuTastComponents
                 {
                     // The active Windows layout is read again on each iteration rather than once
                     // before the loop.
-                    if (nextkeyboardpair.firstKeyboard.GetLangID() == VikAPI.GetKeyboardLayout(0))
+                    if (nextkeyboardpair.firstKeyboard.GetLangID() == BraretiaAPI.GetKeyboardLayout(0))
                     {
                         nextpairindex = keyboardSettings.keyboardPairList.IndexOf(nextkeyboardpair);
                         break;
@@ -187,7 +187,7 @@ namespace RuTastComponents
                 }
                 else
                 {
-                    if (nextkeyboardpair.secondKeyboard.GetLangID() == VikAPI.GetKeyboardLayout(0))
+                    if (nextkeyboardpair.secondKeyboard.GetLangID() == BraretiaAPI.GetKeyboardLayout(0))
                     {
                         nextpairindex = keyboardSettings.keyboardPairList.IndexOf(nextkeyboardpair);
                         break;
@@ -213,7 +213,7 @@ namespace RuTastComponents
             // Only the first 200 installed layouts are checked. Unused slots stay zero and would
             // only match a layout whose id is zero.
             IntPtr[] listofinputlanguagehkl = new IntPtr[200];
-            VikAPI.GetKeyboardLayoutList(200, listofinputlanguagehkl);
+            BraretiaAPI.GetKeyboardLayoutList(200, listofinputlanguagehkl);
             bool retval = false;
             foreach (IntPtr hkl in listofinputlanguagehkl)
             {

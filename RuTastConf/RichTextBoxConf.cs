@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using VikAPI = BraretiaGlobal.BraretiaAPI;
+using BraretiaGlobal;
 
 namespace RuTastConf
 {
@@ -13,7 +13,7 @@ namespace RuTastConf
         {
             if (msg.Msg == WM_KEYDOWN)
             {
-                byte cScancode = VikAPI.GetScancodeFromParam(msg.LParam);
+                byte cScancode = BraretiaAPI.GetScancodeFromParam(msg.LParam);
                 // keyboardLayout is dereferenced without a check, so it must be assigned before
                 // any key-down reaches this box.
                 if (!keyboardLayout.KeyHasDefaultReaction(cScancode))
