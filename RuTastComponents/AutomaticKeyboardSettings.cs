@@ -28,9 +28,7 @@ namespace RuTastComponents
         /// </summary>
         public KeyboardSettings Process()
         {
-            // Compared against an entry in the LanguageFunctions.code table rather than a literal,
-            // so the Russian test follows whatever that table holds.
-            if (masterLCID == LanguageFunctions.code[108])  // russian
+            if (masterLCID == LanguageFunctions.GetLCID(Languages.Russian))  // russian
             {
                 LoadDefaultKeyboardSettingsByRussianWindows();
             }
@@ -337,7 +335,7 @@ namespace RuTastComponents
             {
                 // Second pass: accepts any layout variant whose keyboard LCID is Russian, taking
                 // the first one in installation order.
-                if (LanguageFunctions.GetKeyboardLCIDFromInputLanguageHandle(il.Handle) == 0x0419)  // russian
+                if (LanguageFunctions.GetKeyboardLCIDFromInputLanguageHandle(il.Handle) == LanguageFunctions.GetLCID(Languages.Russian))
                 {
                     return il.Handle;
                 }

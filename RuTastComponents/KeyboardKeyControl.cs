@@ -306,7 +306,7 @@ namespace RuTastComponents
 					{
 						return (Parent as KeyboardControl).FirstTextColor;
 					}
-					return (Parent as KeyboardControl).ActiveColor; ;
+					return (Parent as KeyboardControl).ActiveColor;
 				}
 				return Color.Empty;
 			}

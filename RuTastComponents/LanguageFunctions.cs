@@ -20,7 +20,7 @@ namespace RuTastComponents
             // The enum value is used directly as an index into code, so the Languages enum and the
             // code array must list languages in the same order. A value outside the array's range
             // throws IndexOutOfRangeException.
-            return RuTastComponents.LanguageFunctions.code[(int)lang];
+            return code[(int)lang];
         }
 
         /// <summary>

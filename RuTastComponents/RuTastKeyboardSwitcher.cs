@@ -133,7 +133,7 @@ namespace RuTastComponents
                     switchCommandFromRuTast = true;
                     // A non-zero returned handle means activation succeeded; a zero handle means
                     // it failed and is treated as not activated.
-                    isKeyboardLayoutActivated = (BraretiaAPI.ActivateKeyboardLayout(currentLayout.GetLangID(), 0x00000100) != new IntPtr (0));//KLF_SETFORPROCESS = 0x00000100
+                    isKeyboardLayoutActivated = (BraretiaAPI.ActivateKeyboardLayout(currentLayout.GetLangID(), 0x00000100) != IntPtr.Zero);//KLF_SETFORPROCESS = 0x00000100
                 }
                 else
                     isKeyboardLayoutActivated = false;

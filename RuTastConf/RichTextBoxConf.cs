@@ -18,7 +18,7 @@ namespace RuTastConf
                 // any key-down reaches this box.
                 if (!keyboardLayout.KeyHasDefaultReaction(cScancode))
                 {
-                    keyboardLayout.ProcessKey(cScancode, (Control)this);
+                    keyboardLayout.ProcessKey(cScancode, this);
                     // Returning true marks the message as handled, so the standard control never
                     // sees this key.
                     return true;
