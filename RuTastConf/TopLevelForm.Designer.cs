@@ -317,7 +317,7 @@ namespace RuTastConf
             // 
             this.mruManager.MruListMenu = this.lastFileToolStripMenuItem;
             this.mruManager.MruMenuItemFileMissing += new MruLibrary.MruMenuItemFileMissingEventHandler(this.mruManager_MruMenuItemFileMissing);
-            this.mruManager.MruMenuItemClick += new MruLibrary.MruMenuItemClickEventHandler(this.mruManager1_MruMenuItemClick);
+            this.mruManager.MruMenuItemClick += new MruLibrary.MruMenuItemClickEventHandler(this.mruManager_MruMenuItemClick);
             // 
             // inputLanguageOpenFileDialog
             // 
@@ -510,7 +510,7 @@ namespace RuTastConf
             dlg.Dispose();
         }
 
-        private void mruManager1_MruMenuItemClick(object sender, MruLibrary.MruMenuItemClickEventArgs e)
+        private void mruManager_MruMenuItemClick(object sender, MruLibrary.MruMenuItemClickEventArgs e)
         {
             docViewComponent.FileOpen(e.Filename);
         }
